@@ -127,7 +127,7 @@ namespace DataBaseTransfer
                 
                 sql.Append((dc.AllowDBNull ? "" : "NOT ") + "NULL, " + Environment.NewLine);
             }
-            sql.Remove(sql.Length - (Environment.NewLine.Length + 1), 1);
+            sql.Remove(sql.Length - (Environment.NewLine.Length + 2), 1);
             sql.Append(") ON [PRIMARY];" + Environment.NewLine + Environment.NewLine);
             // keys
             if (DT.PrimaryKey != null && DT.PrimaryKey.Length > 0)

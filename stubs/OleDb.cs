@@ -1,0 +1,274 @@
+// Stand-in for the OLE DB provider and the database server behind it, for Mono, which does not
+// implement System.Data.OleDb. A database is a DataSet XML file written with its schema, named by
+// the connection string's Data Source; the server's part is the T-SQL that DataBaseTransferManager
+// sends. Only the members that DataBaseTransferManager calls are here.
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace System.Data.OleDb
+{
+    public class OleDbConnection
+    {
+        readonly string connectionString;
+        string path;
+        internal DataSet Database;
+
+        public OleDbConnection(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        /// <summary>
+        /// Reads the database file. Throws, as an unreachable server would, when the string names
+        /// no Data Source or the file is missing or does not read as a DataSet.
+        /// </summary>
+        public void Open()
+        {
+            object source;
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            if (!builder.TryGetValue("Data Source", out source) || !File.Exists((string)source))
+                throw new InvalidOperationException("Cannot open the database '" + source + "'.");
+            path = (string)source;
+            var database = new DataSet();
+            database.ReadXml(path, XmlReadMode.ReadSchema);
+            Database = database;
+        }
+
+        public void Close()
+        {
+            Database = null;
+        }
+
+        public OleDbTransaction BeginTransaction()
+        {
+            return new OleDbTransaction();
+        }
+
+        internal void Save(DataSet database)
+        {
+            database.WriteXml(path, XmlWriteMode.WriteSchema);
+            Database = database;
+        }
+
+        /// <summary>Finds a table without regard to case, as SQL Server does.</summary>
+        internal static DataTable Table(DataSet database, string name)
+        {
+            DataTable table = database.Tables[name];
+            if (table == null)
+                throw new InvalidOperationException("Invalid object name '" + name + "'.");
+            return table;
+        }
+    }
+
+    /// <summary>The stand-in only reads from the source, so there is nothing to commit or undo.</summary>
+    public class OleDbTransaction
+    {
+        public void Commit() { }
+
+        public void Rollback() { }
+    }
+
+    public class OleDbCommand
+    {
+        const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        const string Name = @"\[?([^\[\]]+?)\]?";
+        static readonly Dictionary<string, Type> Types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "bit", typeof(bool) }, { "tinyint", typeof(byte) }, { "smallint", typeof(short) },
+            { "int", typeof(int) }, { "bigint", typeof(long) }, { "binary", typeof(byte[]) },
+            { "nchar", typeof(string) }, { "nvarchar", typeof(string) }, { "ntext", typeof(string) },
+            { "real", typeof(float) }, { "float", typeof(double) }, { "decimal", typeof(decimal) },
+            { "datetime", typeof(DateTime) }, { "uniqueidentifier", typeof(Guid) }, { "sql_variant", typeof(object) },
+        };
+
+        internal readonly string Text;
+        internal readonly OleDbConnection Connection;
+
+        public OleDbCommand(string cmdText, OleDbConnection connection)
+        {
+            Text = cmdText;
+            Connection = connection;
+        }
+
+        public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction)
+            : this(cmdText, connection)
+        {
+        }
+
+        /// <summary>
+        /// Runs a batch of CREATE TABLE and ALTER TABLE ... PRIMARY KEY statements. The database
+        /// file is written only when every statement succeeded.
+        /// </summary>
+        public int ExecuteNonQuery()
+        {
+            DataSet database = Connection.Database.Copy();
+            foreach (string part in Text.Split(';'))
+            {
+                string statement = part.Trim();
+                Match create = Regex.Match(statement, @"^CREATE\s+TABLE\s+" + Name + @"\s*\((.*)\)\s*ON\s+\[PRIMARY\]$", Options);
+                Match alter = Regex.Match(statement, @"^ALTER\s+TABLE\s+" + Name + @"\s+WITH\s+NOCHECK\s+ADD\s+CONSTRAINT\s+\[[^\]]*\]\s+PRIMARY\s+KEY\s+CLUSTERED\s*\(([^)]*)\)\s*ON\s+\[PRIMARY\]$", Options);
+                if (create.Success)
+                    Create(database, create.Groups[1].Value, create.Groups[2].Value);
+                else if (alter.Success)
+                {
+                    DataTable table = OleDbConnection.Table(database, alter.Groups[1].Value);
+                    var key = new List<DataColumn>();
+                    foreach (string column in alter.Groups[2].Value.Split(','))
+                        key.Add(table.Columns[column.Trim().Trim('[', ']')] ?? throw new InvalidOperationException("Invalid column name '" + column.Trim() + "'."));
+                    table.PrimaryKey = key.ToArray();
+                }
+                else if (statement != "")
+                    throw new InvalidOperationException("Incorrect syntax near '" + statement + "'.");
+            }
+            Connection.Save(database);
+            return -1;
+        }
+
+        static void Create(DataSet database, string name, string columns)
+        {
+            if (database.Tables.Contains(name))
+                throw new InvalidOperationException("There is already an object named '" + name + "' in the database.");
+            DataTable table = database.Tables.Add(name);
+            foreach (string definition in columns.Split(','))
+            {
+                Match column = Regex.Match(definition.Trim(), @"^\[([^\]]+)\]\s*(?:\[(\w+)\](?:\s*\((\d+)\))?)?\s*(IDENTITY\s+)?(NOT\s+)?NULL$", Options);
+                if (!column.Success)
+                    throw new InvalidOperationException("Incorrect syntax near '" + definition.Trim() + "'.");
+                string type = column.Groups[2].Value;
+                if (!Types.ContainsKey(type))
+                    throw new InvalidOperationException("Cannot find data type '" + type + "' of column '" + column.Groups[1].Value + "'.");
+                DataColumn dc = table.Columns.Add(column.Groups[1].Value, Types[type]);
+                if (column.Groups[3].Success)
+                    dc.MaxLength = int.Parse(column.Groups[3].Value);
+                if (type.Equals("ntext", StringComparison.OrdinalIgnoreCase))
+                    dc.MaxLength = 1073741823;
+                if (column.Groups[4].Success)
+                {
+                    dc.AutoIncrement = true;
+                    dc.AutoIncrementSeed = 1;
+                }
+                dc.AllowDBNull = !column.Groups[5].Success;
+            }
+        }
+    }
+
+    public class OleDbDataAdapter
+    {
+        readonly OleDbCommand selectCommand;
+        internal bool HasInsertCommand;
+
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            this.selectCommand = selectCommand;
+        }
+
+        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
+            : this(new OleDbCommand(selectCommandText, selectConnection))
+        {
+        }
+
+        /// <summary>
+        /// Hands the table that the SELECT names to action. A closed connection is opened for the
+        /// call and closed again, as ADO.NET adapters do.
+        /// </summary>
+        void Select(Action<DataTable> action)
+        {
+            OleDbConnection connection = selectCommand.Connection;
+            bool opened = connection.Database == null;
+            if (opened)
+                connection.Open();
+            try
+            {
+                Match select = Regex.Match(selectCommand.Text.Trim(), @"^SELECT\s+\*\s+FROM\s+\[?([^\[\]]+?)\]?$", RegexOptions.IgnoreCase);
+                if (!select.Success)
+                    throw new InvalidOperationException("Incorrect syntax near '" + selectCommand.Text + "'.");
+                action(OleDbConnection.Table(connection.Database, select.Groups[1].Value));
+            }
+            finally
+            {
+                if (opened)
+                    connection.Close();
+            }
+        }
+
+        public int Fill(DataTable dataTable)
+        {
+            Select(table =>
+            {
+                foreach (DataColumn dc in table.Columns)
+                    if (!dataTable.Columns.Contains(dc.ColumnName))
+                        dataTable.Columns.Add(dc.ColumnName, dc.DataType);
+                foreach (DataRow row in table.Rows)
+                {
+                    DataRow filled = dataTable.NewRow();
+                    foreach (DataColumn dc in table.Columns)
+                        filled[dc.ColumnName] = row[dc];
+                    dataTable.Rows.Add(filled);
+                    filled.AcceptChanges();
+                }
+            });
+            return dataTable.Rows.Count;
+        }
+
+        public void FillSchema(DataTable dataTable, SchemaType schemaType)
+        {
+            Select(table =>
+            {
+                foreach (DataColumn dc in table.Columns)
+                {
+                    DataColumn column = dataTable.Columns.Add(dc.ColumnName, dc.DataType);
+                    column.MaxLength = dc.MaxLength;
+                    column.AllowDBNull = dc.AllowDBNull;
+                    column.AutoIncrement = dc.AutoIncrement;
+                }
+                dataTable.PrimaryKey = Array.ConvertAll(table.PrimaryKey, key => dataTable.Columns[key.ColumnName]);
+            });
+        }
+
+        /// <summary>
+        /// Inserts the Added rows, one INSERT a row in order, each committed on its own: a row that
+        /// breaks a constraint throws, and the rows before it stay. Identity columns are left out,
+        /// so the destination numbers the new rows.
+        /// </summary>
+        public int Update(DataTable dataTable)
+        {
+            if (!HasInsertCommand)
+                throw new InvalidOperationException("Update requires a valid InsertCommand.");
+            int inserted = 0;
+            Select(table =>
+            {
+                try
+                {
+                    foreach (DataRow row in dataTable.Rows)
+                    {
+                        if (row.RowState != DataRowState.Added)
+                            continue;
+                        DataRow insert = table.NewRow();
+                        foreach (DataColumn dc in table.Columns)
+                            if (!dc.AutoIncrement && dataTable.Columns.Contains(dc.ColumnName))
+                                insert[dc] = row[dc.ColumnName];
+                        table.Rows.Add(insert);
+                        row.AcceptChanges();
+                        inserted++;
+                    }
+                }
+                finally
+                {
+                    selectCommand.Connection.Save(table.DataSet);
+                }
+            });
+            return inserted;
+        }
+    }
+
+    /// <summary>Gives the adapter the INSERT command that Update needs.</summary>
+    public class OleDbCommandBuilder
+    {
+        public OleDbCommandBuilder(OleDbDataAdapter adapter)
+        {
+            adapter.HasInsertCommand = true;
+        }
+    }
+}
