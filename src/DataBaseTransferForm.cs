@@ -130,7 +130,7 @@ namespace DataBaseTransfer
 
         /// <summary>
         /// A status of N means CopyTable stopped at step N. The first N-1 icons, taken in the order
-        /// step1, step3, step2, step4, show pass and the rest show error; 6 shows every icon as
+        /// step1, step2, step3, step4, show pass and the rest show error; 6 shows every icon as
         /// passed.
         /// </summary>
         private void CopyStatus()
@@ -163,8 +163,8 @@ namespace DataBaseTransfer
             if (CHKStatC == 3)
             {
                 step1.Image = Properties.Resources.pass;
-                step3.Image = Properties.Resources.pass;
-                step2.Image = Properties.Resources.error;
+                step3.Image = Properties.Resources.error;
+                step2.Image = Properties.Resources.pass;
                 step4.Image = Properties.Resources.error;
                 step5.Image = Properties.Resources.error;
                 LogWin.Items.Add(System.DateTime.Now.ToString("HH:mm:ss ") + "Destination Connection Error");

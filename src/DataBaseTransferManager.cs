@@ -51,8 +51,6 @@ namespace DataBaseTransfer
                 // issue one INSERT per row.
                 foreach (DataRow row in dtClone.Rows)
                     row.SetAdded();
-                // An empty source table throws here, so the method returns 2.
-                DataRowState rowstate = dtClone.Rows[0].RowState;
                 // update the destination table
                 CopytableStatus = 3;
                 OleDbDataAdapter updater = new OleDbDataAdapter(new OleDbCommand("SELECT * FROM " + Table, destination));
@@ -83,9 +81,9 @@ namespace DataBaseTransfer
         }
 
         /// <summary>
-        /// Returns 2 once the source schema was read and the create was attempted, and 1 if reading
-        /// the schema failed. Errors from the CREATE itself are shown inside CreateDestinationTable
-        /// and never reach this catch.
+        /// Returns 2 once the source schema was read and the table was created, and 1 if reading
+        /// the schema or the CREATE failed. Errors from the CREATE are shown inside
+        /// CreateDestinationTable first, then reach this catch.
         /// </summary>
         public int TableSchemaCopy(string Table, string  Source, string destination)
         {
@@ -153,6 +151,7 @@ namespace DataBaseTransfer
             }catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString(), "Create Destination Table Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
 
             }
     

@@ -122,6 +122,30 @@ namespace DataBaseTransfer.Tests
         }
 
         [Fact]
+        public void EmptySourceTableIsCreatedAndCopiedSuccessfully()
+        {
+            using (var form = Transfer(Database("source.xml", People()), Database("destination.xml"), "People"))
+            {
+                Assert.Contains("[People] Table Copied To Destination Successfully", Log(form));
+                Assert.Empty(Read("destination.xml", "People").Rows);
+            }
+        }
+
+        [Fact]
+        public void DestinationConnectionErrorShowsTheSourceStepsPassed()
+        {
+            using (var form = Open())
+            {
+                const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(DataBaseTransferForm).GetField("CHKStatC", Private).SetValue(form, 3);
+                typeof(DataBaseTransferForm).GetMethod("CopyStatus", Private).Invoke(form, null);
+                Assert.Contains("Destination Connection Error", Log(form));
+                Assert.Equal(new[] { "pass", "pass", "error", "error", "error" },
+                    new[] { "step1", "step2", "step3", "step4", "step5" }.Select(step => Icon(form, step)));
+            }
+        }
+
+        [Fact]
         public void MissingSourceTableFailsTheCreateAndNothingIsCopied()
         {
             using (var form = Transfer(Database("source.xml", People("Ann")), Database("destination.xml"), "Nope"))
