@@ -29,6 +29,7 @@ namespace DataBaseTransfer
         {
             
             OleDbTransaction transaction = null;
+            OleDbTransaction destinationTransaction = null;
             OleDbConnection source = new OleDbConnection(Source);
             OleDbConnection destination = new OleDbConnection(Destination);
             CopytableStatus = 1;
@@ -59,12 +60,16 @@ namespace DataBaseTransfer
                 OleDbCommandBuilder ocb = new OleDbCommandBuilder(updater);
                 
                 destination.Open();
+                destinationTransaction = destination.BeginTransaction();
+                // The builder's INSERT command takes its transaction from the SELECT command.
+                updater.SelectCommand.Transaction = destinationTransaction;
                 CopytableStatus =4;          
                 updater.Update(dtClone);
                 
                 CopytableStatus = 5;
-                // The transaction belongs to the source connection. Neither this Commit nor the
-                // Rollback below covers rows already written to the destination.
+                // The inserted rows stay on the destination only when its transaction commits; if
+                // the update fails, the Rollback below removes the rows it already inserted.
+                destinationTransaction.Commit();
                 transaction.Commit();
                 source.Close();
                 destination.Close();
@@ -74,6 +79,10 @@ namespace DataBaseTransfer
             {
                 if (transaction != null)
                     transaction.Rollback();
+                if (destinationTransaction != null)
+                    destinationTransaction.Rollback();
+                source.Close();
+                destination.Close();
                
                 return CopytableStatus;
             }
@@ -150,6 +159,7 @@ namespace DataBaseTransfer
 
             }catch (Exception ex)
             {
+                destinationConnection.Close();
                 MessageBox.Show(ex.ToString(), "Create Destination Table Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 throw;
 
@@ -182,7 +192,8 @@ namespace DataBaseTransfer
                     type = "[bigint]";
                     break;
                 case "System.Byte[]":
-                    type = "[binary]";
+                    // A bare [binary] holds one byte; image holds binary data of any length.
+                    type = "[image]";
                     break;
                 case "System.Char[]":
                     type = "[nchar] (" + MaxLenght + ")";
@@ -202,7 +213,9 @@ namespace DataBaseTransfer
                     type = "[float]";
                     break;
                 case "System.Decimal":
-                    type = "[decimal]";
+                    // A bare [decimal] keeps no fraction, and the schema carries no precision or
+                    // scale: 38 digits, 9 after the point, leave room for any .NET decimal's whole part.
+                    type = "[decimal] (38, 9)";
                     break;
                 case "System.DateTime":
                     type = "[datetime]";

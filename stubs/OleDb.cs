@@ -14,6 +14,7 @@ namespace System.Data.OleDb
         readonly string connectionString;
         string path;
         internal DataSet Database;
+        internal OleDbTransaction Transaction;
 
         public OleDbConnection(string connectionString)
         {
@@ -33,6 +34,7 @@ namespace System.Data.OleDb
             path = (string)source;
             var database = new DataSet();
             database.ReadXml(path, XmlReadMode.ReadSchema);
+            database.AcceptChanges();
             Database = database;
         }
 
@@ -43,7 +45,7 @@ namespace System.Data.OleDb
 
         public OleDbTransaction BeginTransaction()
         {
-            return new OleDbTransaction();
+            return Transaction = new OleDbTransaction(this);
         }
 
         internal void Save(DataSet database)
@@ -62,12 +64,31 @@ namespace System.Data.OleDb
         }
     }
 
-    /// <summary>The stand-in only reads from the source, so there is nothing to commit or undo.</summary>
+    /// <summary>
+    /// Holds the rows inserted under it in memory: Commit writes them to the database file, and
+    /// Rollback reads the file again without them.
+    /// </summary>
     public class OleDbTransaction
     {
-        public void Commit() { }
+        readonly OleDbConnection connection;
 
-        public void Rollback() { }
+        internal OleDbTransaction(OleDbConnection connection)
+        {
+            this.connection = connection;
+        }
+
+        public void Commit()
+        {
+            connection.Transaction = null;
+            if (connection.Database.HasChanges())
+                connection.Save(connection.Database);
+        }
+
+        public void Rollback()
+        {
+            connection.Transaction = null;
+            connection.Open();
+        }
     }
 
     public class OleDbCommand
@@ -77,7 +98,7 @@ namespace System.Data.OleDb
         static readonly Dictionary<string, Type> Types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
         {
             { "bit", typeof(bool) }, { "tinyint", typeof(byte) }, { "smallint", typeof(short) },
-            { "int", typeof(int) }, { "bigint", typeof(long) }, { "binary", typeof(byte[]) },
+            { "int", typeof(int) }, { "bigint", typeof(long) }, { "binary", typeof(byte[]) }, { "image", typeof(byte[]) },
             { "nchar", typeof(string) }, { "nvarchar", typeof(string) }, { "ntext", typeof(string) },
             { "real", typeof(float) }, { "float", typeof(double) }, { "decimal", typeof(decimal) },
             { "datetime", typeof(DateTime) }, { "uniqueidentifier", typeof(Guid) }, { "sql_variant", typeof(object) },
@@ -85,6 +106,7 @@ namespace System.Data.OleDb
 
         internal readonly string Text;
         internal readonly OleDbConnection Connection;
+        public OleDbTransaction Transaction { get; set; }
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
@@ -95,6 +117,7 @@ namespace System.Data.OleDb
         public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction)
             : this(cmdText, connection)
         {
+            Transaction = transaction;
         }
 
         /// <summary>
@@ -131,25 +154,31 @@ namespace System.Data.OleDb
             if (database.Tables.Contains(name))
                 throw new InvalidOperationException("There is already an object named '" + name + "' in the database.");
             DataTable table = database.Tables.Add(name);
-            foreach (string definition in columns.Split(','))
+            foreach (string definition in Regex.Split(columns, @",(?![^(]*\))"))
             {
-                Match column = Regex.Match(definition.Trim(), @"^\[([^\]]+)\]\s*(?:\[(\w+)\](?:\s*\((\d+)\))?)?\s*(IDENTITY\s+)?(NOT\s+)?NULL$", Options);
+                Match column = Regex.Match(definition.Trim(), @"^\[([^\]]+)\]\s*(?:\[(\w+)\](?:\s*\((\d+)(?:\s*,\s*(\d+))?\))?)?\s*(IDENTITY\s+)?(NOT\s+)?NULL$", Options);
                 if (!column.Success)
                     throw new InvalidOperationException("Incorrect syntax near '" + definition.Trim() + "'.");
                 string type = column.Groups[2].Value;
                 if (!Types.ContainsKey(type))
                     throw new InvalidOperationException("Cannot find data type '" + type + "' of column '" + column.Groups[1].Value + "'.");
                 DataColumn dc = table.Columns.Add(column.Groups[1].Value, Types[type]);
-                if (column.Groups[3].Success)
+                if (column.Groups[3].Success && dc.DataType == typeof(string))
                     dc.MaxLength = int.Parse(column.Groups[3].Value);
                 if (type.Equals("ntext", StringComparison.OrdinalIgnoreCase))
                     dc.MaxLength = 1073741823;
-                if (column.Groups[4].Success)
+                // As in SQL Server, binary holds one byte and decimal keeps no fraction unless the
+                // type gives a length or a scale.
+                if (type.Equals("binary", StringComparison.OrdinalIgnoreCase))
+                    dc.ExtendedProperties["Length"] = column.Groups[3].Success ? column.Groups[3].Value : "1";
+                if (type.Equals("decimal", StringComparison.OrdinalIgnoreCase))
+                    dc.ExtendedProperties["Scale"] = column.Groups[4].Success ? column.Groups[4].Value : "0";
+                if (column.Groups[5].Success)
                 {
                     dc.AutoIncrement = true;
                     dc.AutoIncrementSeed = 1;
                 }
-                dc.AllowDBNull = !column.Groups[5].Success;
+                dc.AllowDBNull = !column.Groups[6].Success;
             }
         }
     }
@@ -158,6 +187,11 @@ namespace System.Data.OleDb
     {
         readonly OleDbCommand selectCommand;
         internal bool HasInsertCommand;
+
+        public OleDbCommand SelectCommand
+        {
+            get { return selectCommand; }
+        }
 
         public OleDbDataAdapter(OleDbCommand selectCommand)
         {
@@ -171,11 +205,14 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Hands the table that the SELECT names to action. A closed connection is opened for the
-        /// call and closed again, as ADO.NET adapters do.
+        /// call and closed again, as ADO.NET adapters do. On a connection with a pending
+        /// transaction, the command must carry that transaction.
         /// </summary>
         void Select(Action<DataTable> action)
         {
             OleDbConnection connection = selectCommand.Connection;
+            if (connection.Transaction != selectCommand.Transaction)
+                throw new InvalidOperationException("The command's transaction is not the connection's pending transaction.");
             bool opened = connection.Database == null;
             if (opened)
                 connection.Open();
@@ -228,9 +265,9 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Inserts the Added rows, one INSERT a row in order, each committed on its own: a row that
-        /// breaks a constraint throws, and the rows before it stay. Identity columns are left out,
-        /// so the destination numbers the new rows.
+        /// Inserts the Added rows, one INSERT a row in order: a row that breaks a constraint throws.
+        /// Outside a transaction each row is committed on its own, so the rows before it stay.
+        /// Identity columns are left out, so the destination numbers the new rows.
         /// </summary>
         public int Update(DataTable dataTable)
         {
@@ -248,7 +285,7 @@ namespace System.Data.OleDb
                         DataRow insert = table.NewRow();
                         foreach (DataColumn dc in table.Columns)
                             if (!dc.AutoIncrement && dataTable.Columns.Contains(dc.ColumnName))
-                                insert[dc] = row[dc.ColumnName];
+                                insert[dc] = Stored(dc, row[dc.ColumnName]);
                         table.Rows.Add(insert);
                         row.AcceptChanges();
                         inserted++;
@@ -256,10 +293,21 @@ namespace System.Data.OleDb
                 }
                 finally
                 {
-                    selectCommand.Connection.Save(table.DataSet);
+                    if (selectCommand.Connection.Transaction == null)
+                        selectCommand.Connection.Save(table.DataSet);
                 }
             });
             return inserted;
+        }
+
+        /// <summary>Rounds a decimal to its column's scale and refuses binary data longer than the column, as SQL Server does.</summary>
+        static object Stored(DataColumn dc, object value)
+        {
+            if (value is decimal && dc.ExtendedProperties.Contains("Scale"))
+                return Math.Round((decimal)value, int.Parse((string)dc.ExtendedProperties["Scale"]), MidpointRounding.AwayFromZero);
+            if (value is byte[] && dc.ExtendedProperties.Contains("Length") && ((byte[])value).Length > int.Parse((string)dc.ExtendedProperties["Length"]))
+                throw new InvalidOperationException("String or binary data would be truncated.");
+            return value;
         }
     }
 

@@ -40,14 +40,17 @@ namespace DataBaseTransfer.Tests
             return table;
         }
 
-        /// <summary>Codes: a string key that the destination does not number.</summary>
+        /// <summary>Codes: a string key that the destination does not number, a decimal and binary data.</summary>
         static DataTable Codes(params string[] codes)
         {
             var table = new DataTable("Codes");
-            table.PrimaryKey = new[] { table.Columns.Add("Code", typeof(string)) };
+            DataColumn key = table.Columns.Add("Code", typeof(string));
+            key.MaxLength = 10;
+            table.PrimaryKey = new[] { key };
             table.Columns.Add("Price", typeof(decimal));
+            table.Columns.Add("Data", typeof(byte[]));
             foreach (string code in codes)
-                table.Rows.Add(code, 1.5m);
+                table.Rows.Add(code, 1.5m, new byte[] { 1, 2, 3 });
             return table;
         }
 
@@ -122,6 +125,18 @@ namespace DataBaseTransfer.Tests
         }
 
         [Fact]
+        public void CreatedTableKeepsDecimalFractionsAndBinaryData()
+        {
+            using (var form = Transfer(Database("source.xml", Codes("A")), Database("destination.xml"), "Codes"))
+            {
+                Assert.Contains("[Codes] Table Copied To Destination Successfully", Log(form));
+                DataRow copied = Read("destination.xml", "Codes").Rows[0];
+                Assert.Equal(1.5m, copied["Price"]);
+                Assert.Equal(new byte[] { 1, 2, 3 }, copied["Data"]);
+            }
+        }
+
+        [Fact]
         public void EmptySourceTableIsCreatedAndCopiedSuccessfully()
         {
             using (var form = Transfer(Database("source.xml", People()), Database("destination.xml"), "People"))
@@ -157,6 +172,21 @@ namespace DataBaseTransfer.Tests
         }
 
         [Fact]
+        public void FailedCreateIsReportedAndNothingIsCopied()
+        {
+            DataTable times = new DataTable("Times");
+            times.Columns.Add("Span", typeof(TimeSpan));
+            times.Rows.Add(TimeSpan.FromHours(1));
+            Answer("Create Destination Table Failed", box => box.Close());
+            using (var form = Transfer(Database("source.xml", times), Database("destination.xml"), "Times"))
+            {
+                Assert.Contains("Table Failed to be created", Log(form));
+                Assert.DoesNotContain("Transfer Started", Log(form));
+                Assert.Null(Read("destination.xml", "Times"));
+            }
+        }
+
+        [Fact]
         public void MissingSourceFileIsASourceConnectionError()
         {
             string destination = Database("destination.xml", People());
@@ -177,8 +207,8 @@ namespace DataBaseTransfer.Tests
                 Assert.Contains("Error Updating Destination Table [Codes]", Log(form));
                 Assert.Equal("pass", Icon(form, "step3"));
                 Assert.Equal("error", Icon(form, "step4"));
-                // Each INSERT commits on its own: the row before the failing one stays.
-                Assert.Equal(new object[] { "B", "A" }, Read("destination.xml", "Codes").Rows.Cast<DataRow>().Select(r => r["Code"]));
+                // The failed update is rolled back: the row inserted before the failing one is gone.
+                Assert.Equal(new object[] { "B" }, Read("destination.xml", "Codes").Rows.Cast<DataRow>().Select(r => r["Code"]));
             }
         }
 
