@@ -235,10 +235,10 @@ namespace DataBaseTransfer
         /// </summary>
         public int destinastionTableSchema(string Table, string destination)
         {
-            OleDbConnection source = new OleDbConnection(destination);
+            OleDbConnection destinationConnection = new OleDbConnection(destination);
             try
             {
-                OleDbDataAdapter conscheme = new OleDbDataAdapter("SELECT * FROM " + Table, source);
+                OleDbDataAdapter conscheme = new OleDbDataAdapter("SELECT * FROM " + Table, destinationConnection);
                 DataTable dtschema = new DataTable(Table);
                 conscheme.FillSchema(dtschema, SchemaType.Source);
                 
