@@ -76,7 +76,7 @@ namespace DataBaseTransfer
             resetStatus();
 
             // A schema read on the destination decides whether the table must be created first.
-            CHKStatA = SQLServer.destinastionTableSchema(txtTableName.Text, DestinationConnection);
+            CHKStatA = SQLServer.destinationTableSchema(txtTableName.Text, DestinationConnection);
             if (CHKStatA == 0)
             {   // log
                 LogWin.Items.Add(System.DateTime.Now.ToString("HH:mm:ss ") + "Destination table [" + txtTableName.Text + "] do not exist");

@@ -171,7 +171,7 @@ namespace DataBaseTransfer
         /// Maps a .NET type name to a bracketed column type. Any type not listed returns an empty
         /// string.
         /// </summary>
-        private string Net_to_SQL(string NetType, int MaxLenght)
+        private string Net_to_SQL(string NetType, int MaxLength)
         {
             string type = "";
             switch (NetType)
@@ -196,15 +196,15 @@ namespace DataBaseTransfer
                     type = "[image]";
                     break;
                 case "System.Char[]":
-                    type = "[nchar] (" + MaxLenght + ")";
+                    type = "[nchar] (" + MaxLength + ")";
                     break;
                 case "System.String":
                     // A MaxLength of 1073741823 becomes ntext. Any other length becomes nvarchar
                     // of that length; 50, for example, gives "[nvarchar] (50)".
-                    if (MaxLenght == 1073741823)
+                    if (MaxLength == 1073741823)
                         type = "[ntext]";
                     else
-                        type = "[nvarchar] (" + MaxLenght + ")";
+                        type = "[nvarchar] (" + MaxLength + ")";
                     break;
                 case "System.Single":
                     type = "[real]";
@@ -233,7 +233,7 @@ namespace DataBaseTransfer
         /// Returns 1 when the destination schema for Table can be read. Any exception, a connection
         /// failure included, returns 0, and the form treats 0 as a missing table.
         /// </summary>
-        public int destinastionTableSchema(string Table, string destination)
+        public int destinationTableSchema(string Table, string destination)
         {
             OleDbConnection destinationConnection = new OleDbConnection(destination);
             try
