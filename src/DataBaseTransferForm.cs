@@ -24,7 +24,6 @@ namespace DataBaseTransfer
         int CHKStatA = 0 ;
         int CHKStatB = 0 ;
         int CHKStatC = 0;
-        DateTime dt = DateTime.Now;
 
         public DataBaseTransferForm()
         {
